@@ -32,6 +32,7 @@ namespace jQueryAjaxjSONDemo.Controllers {
 
         //demo 2 - echo back a parameter
         [HttpPost]
+        [ValidateInput(false)]
         public string AjaxDemo2(string param) {
             // Encoding makes posted markup show as text, e.g. "<b>" becomes "&lt;b&gt;". A missing
             // param encodes to null, and the concatenation then leaves an empty gap.

@@ -1,0 +1,1 @@
+<%@ Application Inherits="JavascriptViewResultSample.MvcApplication" Language="C#" %>
