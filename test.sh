@@ -7,6 +7,6 @@ export PORT=${PORT:-8080}
 export APP_URL=http://127.0.0.1:$PORT/
 dotnet build tests -v q -nologo
 bash start.sh & app=$!
-trap 'kill $app; wait $app' EXIT
+trap 'rc=$?; kill $app; wait $app || :; exit $rc' EXIT
 for i in $(seq 120); do curl -sf -o /dev/null "$APP_URL" && break; sleep 1; done
 dotnet test tests --no-build
