@@ -12,6 +12,7 @@ namespace JavascriptViewResultSample
             AreaRegistration.RegisterAllAreas();
 
             RegisterRoutes(RouteTable.Routes);
+            RegisterContainer();
         }
     }
 }

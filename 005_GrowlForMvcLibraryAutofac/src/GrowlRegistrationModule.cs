@@ -23,9 +23,9 @@ namespace GrowlForMvc.Library.Autofac
 
 		protected override void Load(ContainerBuilder builder)
 		{
-			// The lambda runs once per lifetime scope, so each scope gets its own SimpleCache, but
+			// The lambda runs once per lifetime scope, so each scope gets its own GrowlMessageCache, but
 			// every one wraps the same web cache passed to the constructor.
-			builder.Register<IScopedCache<string, System.Collections.Generic.IList<IGrowlMessage>>>(context => new SimpleCache<string, System.Collections.Generic.IList<IGrowlMessage>>(_cache))
+			builder.Register<IScopedCache<string, System.Collections.Generic.IList<IGrowlMessage>>>(context => new GrowlMessageCache(_cache))
 				.InstancePerLifetimeScope();
 			// Recorder, renderer and session wrapper are each shared within one lifetime scope.
 			builder.RegisterType<GrowlRecorder>()
