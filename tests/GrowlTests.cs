@@ -6,6 +6,8 @@ using System.Web.Mvc;
 using System.Web.Routing;
 using GrowlForMvc.Addon.BlockUi;
 using GrowlForMvc.Addon.BlockUi.Controllers;
+using GrowlForMvc.Addon.JGrowl;
+using GrowlForMvc.Addon.JGrowl.Controllers;
 using GrowlForMvc.Library.Core;
 using GrowlForMvc.Library.Core.Caching;
 using GrowlForMvc.Library.Core.Infrastructure;
@@ -85,6 +87,21 @@ namespace Tests {
         public void BlockUiLinksAreEmptyWhenNothingWaits() {
             var controller = new BlockUiLinkController(new GrowlRecorder(_cache, _session));
             Assert.Equal("", ((ContentResult)controller.CssLinks()).Content);
+            Assert.Equal("", ((ContentResult)controller.JavascriptLinks()).Content);
+        }
+
+        [Fact]
+        public void JGrowlRegistrationMapsItsRoutesAndBecomesTheAddon() {
+            RouteCollection routes = Register(new JGrowlAreaRegistration());
+            Assert.Equal("jGrowl/resource/{resourceName}", ((Route)routes[0]).Url);
+            Assert.Same(routes["ResourceRoute"], routes[0]);
+            Assert.Equal("jGrowl/{controller}/{action}", ((Route)routes[1]).Url);
+        }
+
+        [Fact]
+        public void JGrowlLinksAreEmptyWhenNothingWaits() {
+            var controller = new JGrowlLinkController(new GrowlRecorder(_cache, _session));
+            Assert.Equal("", ((ContentResult)controller.Css()).Content);
             Assert.Equal("", ((ContentResult)controller.JavascriptLinks()).Content);
         }
     }

@@ -4,9 +4,14 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
+using GrowlForMvc.Library.Core;
+#if NINJECT
+using Ninject;
+using GrowlForMvcLibrary.Library.Ninject;
+#else
 using Autofac;
 using GrowlForMvc.Library.Autofac;
-using GrowlForMvc.Library.Core;
+#endif
 
 namespace JavascriptViewResultSample
 {
@@ -23,6 +28,13 @@ namespace JavascriptViewResultSample
             );
         }
 
+#if NINJECT
+        public static void RegisterContainer()
+        {
+            IKernel kernel = new StandardKernel(new GrowlRegistrationModule(HttpRuntime.Cache));
+            DependencyResolver.SetResolver(kernel.Get, type => new object[0]);
+        }
+#else
         /// <summary>
         /// Controllers come from the container, resolved in one lifetime scope per request.
         /// </summary>
@@ -57,5 +69,6 @@ namespace JavascriptViewResultSample
                 scope.Dispose();
             }
         }
+#endif
     }
 }

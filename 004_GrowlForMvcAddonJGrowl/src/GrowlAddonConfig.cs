@@ -10,14 +10,14 @@ namespace GrowlForMvc.Addon.JGrowl {
 		{
 			// Renders the Css child action inline into the page, so its output appears where
 			// CssLink is invoked.
-			get { return htmlHelper => htmlHelper.RenderAction("Css", "JGrowlLink", new { resourceName = "jGrowl" }); }
+			get { return htmlHelper => htmlHelper.RenderAction("Css", "JGrowlLink", new { area = "jGrowl" }); }
 		}
 
 		public Action<HtmlHelper> JsLink
 		{
 			// Controller names are matched case-insensitively, so "jGrowlLink" reaches
 			// JGrowlLinkController.
-			get { return htmlHelper => htmlHelper.RenderAction("JavascriptLinks", "jGrowlLink", new { resourceName = "jGrowl" }); }
+			get { return htmlHelper => htmlHelper.RenderAction("JavascriptLinks", "jGrowlLink", new { area = "jGrowl" }); }
 		}
 	}
 }
