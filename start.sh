@@ -30,7 +30,7 @@ http {
   }
 }
 CONF
-stop() { kill "$mono" "$nginx" 2>/dev/null; wait; rm -rf "$run"; }
+stop() { kill "$mono" "$nginx" 2>/dev/null || :; wait; rm -rf "$run"; }
 trap stop EXIT INT TERM
 MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$root" /socket=tcp:127.0.0.1:$((port + 1)) &
 mono=$!
