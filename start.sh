@@ -1,14 +1,14 @@
 #!/usr/bin/env bash
-# Builds the app and serves 001_JavascriptViewResultSample/src with fastcgi-mono-server4 behind
+# Builds the app and serves JavascriptViewResultSample/src with fastcgi-mono-server4 behind
 # nginx on 127.0.0.1:$PORT (default 8080) until stopped with Ctrl-C or a TERM signal.
 # GROWL_ADDON=JGrowl and GROWL_CONTAINER=Ninject choose the other add-on and container.
 set -euo pipefail
 cd "$(dirname "$0")"
 port=${PORT:-8080}
-root=$PWD/001_JavascriptViewResultSample/src
+root=$PWD/JavascriptViewResultSample/src
 run=$(mktemp -d)
 rm -rf "$root/bin"
-dotnet build 001_JavascriptViewResultSample -v q -nologo -p:GrowlAddon=${GROWL_ADDON:-BlockUi} -p:GrowlContainer=${GROWL_CONTAINER:-Autofac}
+dotnet build JavascriptViewResultSample -v q -nologo -p:GrowlAddon=${GROWL_ADDON:-BlockUi} -p:GrowlContainer=${GROWL_CONTAINER:-Autofac}
 cat > "$run/nginx.conf" <<CONF
 daemon off;
 pid $run/nginx.pid;
